@@ -66,10 +66,10 @@ namespace Biems
         public Main()
         {
             InitializeComponent();
-            MCurrentDirectory = Directory.GetCurrentDirectory() + "\\";
-            MDirDataGen = MCurrentDirectory + "Data_Gen\\";
-            MDirCecpp = MCurrentDirectory + "BIEMS_cecpp\\";
-            MDirCalcbf = MCurrentDirectory + "BIEMS_calcBF\\";
+            MCurrentDirectory = Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar;
+            MDirDataGen = MCurrentDirectory + "Data_Gen" + Path.DirectorySeparatorChar;
+            MDirCecpp = MCurrentDirectory + "BIEMS_cecpp" + Path.DirectorySeparatorChar;
+            MDirCalcbf = MCurrentDirectory + "BIEMS_calcBF" + Path.DirectorySeparatorChar;
 
             _cecPpForm = new CecppForm(MDirCecpp, this);
             _lDform = new DataForm(this);

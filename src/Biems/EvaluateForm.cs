@@ -77,7 +77,7 @@ namespace Biems
                     label.AutoSize = true;
                     if (finishedModels.Contains(i))
                     {
-                        var lines = File.ReadAllLines(_mDirCalcbf + @"output_clean_m" + i + ".txt");
+                        var lines = File.ReadAllLines(_mDirCalcbf + @"output_clean_M" + i + ".txt");
                         if (lines.Length > 0)
                         {
                             var first = lines[0].Trim();

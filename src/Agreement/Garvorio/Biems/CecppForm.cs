@@ -584,9 +584,9 @@ namespace Biems
             }
             else
             {
-                if (File.Exists(_mDirCecpp + "output_cecpp.txt"))
+                if (File.Exists(_mDirCecpp + "output_CECPP.txt"))
                 {
-                    lRawInput = File.ReadAllLines(_mDirCecpp + "output_cecpp.txt");
+                    lRawInput = File.ReadAllLines(_mDirCecpp + "output_CECPP.txt");
                 }
                 else
                 {
@@ -761,7 +761,7 @@ namespace Biems
                 if (dialogResult == DialogResult.Yes)
                 {
                     SaveChangesToList();
-                    File.WriteAllLines(_mDirCecpp + "output_cecpp.txt", _modifiedCecppFile.ToArray());
+                    File.WriteAllLines(_mDirCecpp + "output_CECPP.txt", _modifiedCecppFile.ToArray());
                     ReadCecppOutputFile(true);
                     _thereAreChanges = false;
                 }

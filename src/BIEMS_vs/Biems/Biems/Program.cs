@@ -34,27 +34,27 @@ namespace Biems
             bool ok=true;
 
             // Check for Data_Gen folder
-            ok = System.IO.Directory.Exists(System.IO.Directory.GetCurrentDirectory() + "\\" + MDirDataGen + "\\");
+            ok = System.IO.Directory.Exists(System.IO.Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar + MDirDataGen + Path.DirectorySeparatorChar);
             // Check for genmvldata.exe
             if (ok)
             {
-                ok = System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + "\\" + MDirDataGen + "\\" + "genmvldata.exe");
+                ok = System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar + MDirDataGen + Path.DirectorySeparatorChar + "genmvldata.exe");
                 // Check for BIEMS_cecpp folder
                 if (ok)
                 {
-                    ok = System.IO.Directory.Exists(System.IO.Directory.GetCurrentDirectory() + "\\" + MDirCecpp + "\\");
+                    ok = System.IO.Directory.Exists(System.IO.Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar + MDirCecpp + Path.DirectorySeparatorChar);
                     // Check for biems_cecpp.exe
                     if (ok)
                     {
-                        ok = System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + "\\" + MDirCecpp + "\\" + "biems_cecpp.exe");
+                        ok = System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar + MDirCecpp + Path.DirectorySeparatorChar + "biems_cecpp.exe");
                         // Check for BIEMS_calcBF folder
                         if (ok)
                         {
-                            ok = System.IO.Directory.Exists(System.IO.Directory.GetCurrentDirectory() + "\\" + MDirCalcbf + "\\");
+                            ok = System.IO.Directory.Exists(System.IO.Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar + MDirCalcbf + Path.DirectorySeparatorChar);
                             // Check for biems_calcbf.exe
                             if (ok)
                             {
-                                ok = System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + "\\" + MDirCalcbf + "\\" + "biems_calcbf.exe");
+                                ok = System.IO.File.Exists(System.IO.Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar + MDirCalcbf + Path.DirectorySeparatorChar + "biems_calcbf.exe");
                                 if (ok)
                                 {
                                     return true;
