@@ -545,6 +545,7 @@ namespace Biems
                 }
                 else
                 {
+                    _mainForm.Busy = false;
                     _mainForm.SetGuiToState(Main.GuiState.PriorsFailedGenerating);
                     _mainForm.Cursor = Cursors.Default;
                 }
@@ -777,6 +778,7 @@ namespace Biems
             _thereAreChanges = false;
             _mainForm.SetGuiToState(Main.GuiState.PriorsGenerated);
             Hide();
+            _mainForm.Enabled = true;
         }
 
         private void BtCancelClick(Object sender, EventArgs e)
