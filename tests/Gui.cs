@@ -67,15 +67,13 @@ namespace Biems.Tests
             Work.Add(() =>
             {
                 Main lMain = null;
-                System.Windows.Forms.Timer lTimer = new System.Windows.Forms.Timer { Interval = 50 };
                 try
                 {
                     NewWorkDirectory();
                     lMain = new Main();
                     lMain.Show();
-                    lTimer.Tick += Tick;
                     Idle.Restart();
-                    lTimer.Start();
+                    StartTimer();
                     aTest(lMain);
                     if (Steps.Count > 0) throw new Exception("Not shown: " + Steps.Peek().Key);
                 }
@@ -85,7 +83,7 @@ namespace Biems.Tests
                 }
                 finally
                 {
-                    lTimer.Dispose();
+                    _timer.Dispose();
                     Steps.Clear();
                     if (lMain != null)
                     {
@@ -115,6 +113,16 @@ namespace Biems.Tests
             });
         }
 
+        // Mono does not raise a timer's Tick again while its handler runs, so a step gets a new timer for the dialogs it opens.
+        static System.Windows.Forms.Timer _timer;
+
+        static void StartTimer()
+        {
+            _timer = new System.Windows.Forms.Timer { Interval = 50 };
+            _timer.Tick += Tick;
+            _timer.Start();
+        }
+
         static void Tick(object sender, EventArgs e)
         {
             Form[] lOpen = new Form[Application.OpenForms.Count];
@@ -125,7 +133,10 @@ namespace Biems.Tests
                 {
                     if (Steps.Count > 0 && f.Visible && f.GetType().Name == Steps.Peek().Key)
                     {
+                        ((System.Windows.Forms.Timer)sender).Stop();
+                        StartTimer();
                         Steps.Dequeue().Value(f);
+                        ((System.Windows.Forms.Timer)sender).Dispose();
                         Idle.Restart();
                         break;
                     }

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,6 +11,7 @@ namespace Biems.Tests
     public class PriorTests
     {
         static readonly string[] Greater = { "μ(1,1)", ">", "μ(2,1)" };
+        static readonly string[] Smaller = { "μ(1,1)", "<", "μ(2,1)" };
 
         [Fact]
         public void GeneratingTheDefaultPriorWritesTheModelRowsAndShowsThePrior()
@@ -74,6 +77,109 @@ namespace Biems.Tests
                 Assert.True(Gui.Find<Button>(main, "btGenDefPrior").Enabled);
                 Assert.False(main.Busy);
             });
+        }
+
+        [Fact]
+        public void EditedPriorMeansAreWrittenBackAndBadCellsKeepTheirValue()
+        {
+            Gui.Run(main =>
+            {
+                Gui.UseDataFile(main, Gui.ThreeGroups(), "1", "0", "0");
+                Gui.DefineModel(main, Greater);
+                Gui.When("CecppForm", f => Gui.Click(f, "btOk"));
+                Gui.Click(main, "btGenDefPrior");
+                string lOriginal = File.ReadAllLines(Path.Combine("BIEMS_cecpp", "output_CECPP.txt"))[1].Split('\t')[2];
+
+                Gui.When("CecppForm", f =>
+                {
+                    DataGridView lMeans = Gui.Find<DataGridView>(f, "dgvPMB");
+                    lMeans[0, 0].Value = "1.5";
+                    lMeans[1, 0].Value = "abc";
+                    Assert.Equal(Color.LightGreen, lMeans[0, 0].Style.BackColor);
+                    Assert.Equal(Color.Crimson, lMeans[1, 0].Style.BackColor);
+                    Gui.Answer("There are changes. Use these as input?", "Yes");
+                    Gui.Click(f, "btOk");
+                });
+                Gui.Click(main, "btViewDefaultPrior");
+
+                string[] lMeansRow = File.ReadAllLines(Path.Combine("BIEMS_cecpp", "output_CECPP.txt"))[1].Split(new[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal("1.5", lMeansRow[0]);
+                Assert.Equal(lOriginal, lMeansRow[1]);
+                Assert.Equal(Main.GuiState.PriorsGenerated, main.CurrentState);
+            });
+        }
+
+        [Fact]
+        public void BayesFactorsFavourTheTrueOrderAndStayWhenTheFormIsReopened()
+        {
+            Gui.Run(main =>
+            {
+                Gui.UseDataFile(main, Gui.ThreeGroups(), "1", "0", "0");
+                Gui.DefineModel(main, Greater);
+                Gui.DefineModel(main, Smaller);
+                Gui.When("CecppForm", f => Gui.Click(f, "btOk"));
+                Gui.Click(main, "btGenDefPrior");
+
+                double lBf1 = 0, lBf2 = 0;
+                Gui.When("EvaluateForm", f =>
+                {
+                    Control lPanel = Gui.Find<FlowLayoutPanel>(f, "flowPanel");
+                    Assert.Equal("Not yet evaluated.", Result(lPanel, 0));
+                    Gui.Click(f, "btEvaluate");
+                    Gui.WaitFor(() => Gui.Text(f, "btEvaluate") == "Calculate");
+                    Assert.StartsWith("Bayes factor of model M1 against model M0: BF(1,0) = ", Result(lPanel, 0));
+                    Assert.Equal("Not yet evaluated.", Result(lPanel, 1));
+                    Assert.False(Gui.Find<Button>(f, "btPostModel").Enabled);
+
+                    Gui.Click(f, "btEvaluateAll");
+                    Gui.WaitFor(() => Gui.Find<Button>(f, "btPostModel").Enabled);
+                    lBf1 = Bf(Result(lPanel, 0));
+                    lBf2 = Bf(Result(lPanel, 1));
+                    Assert.InRange(lBf1, 1.8, 2.2);
+                    Assert.InRange(lBf2, 0, 0.1);
+
+                    Gui.When("EvaluateDetailsForm", d =>
+                    {
+                        Assert.Equal("Details of Model 1", d.Text);
+                        Assert.Contains("BF(1,0)", Gui.Text(d, "tboxLines"));
+                        Gui.Click(d, "btClose");
+                    });
+                    Gui.Click(lPanel.Controls[0], "Detailed output");
+                    Gui.When("EvaluateDetailsForm", d =>
+                    {
+                        Assert.Equal(new[] { "μ(1,1) < μ(2,1)" }, Gui.Find<TextBox>(d, "tboxLines").Lines);
+                        Gui.Click(d, "btClose");
+                    });
+                    Gui.Click(lPanel.Controls[1], "(In)equality constraints");
+
+                    Gui.Click(f, "btPostModel");
+                    Assert.Equal(3, Gui.Find<TextBox>(f, "tboxPostModelProb").Lines.Count(l => l.StartsWith("PMP of Model M")));
+                    Gui.Click(f, "btClose");
+                });
+                Gui.Click(main, "btEvaluateModels");
+                Assert.True(Gui.Find<CheckBox>(main, "chkStep4").Checked);
+                Assert.True(File.Exists(Path.Combine("BIEMS_calcBF", "output_BIEMS_M2.txt")));
+
+                Gui.When("EvaluateForm", f =>
+                {
+                    Control lPanel = Gui.Find<FlowLayoutPanel>(f, "flowPanel");
+                    Assert.Equal(lBf1, Bf(Result(lPanel, 0)));
+                    Assert.Equal(lBf2, Bf(Result(lPanel, 1)));
+                    Assert.StartsWith("PMP of Model M0 = ", Gui.Text(f, "tboxPostModelProb"));
+                    Gui.Click(f, "btClose");
+                });
+                Gui.Click(main, "btEvaluateModels");
+            });
+        }
+
+        static string Result(Control aPanel, int aModel)
+        {
+            return aPanel.Controls[aModel].Controls.OfType<Label>().First().Text;
+        }
+
+        static double Bf(string aResult)
+        {
+            return double.Parse(aResult.Substring(aResult.LastIndexOf("= ") + 2), CultureInfo.InvariantCulture);
         }
     }
 }

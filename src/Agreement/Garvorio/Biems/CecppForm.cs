@@ -778,7 +778,7 @@ namespace Biems
             _thereAreChanges = false;
             _mainForm.SetGuiToState(Main.GuiState.PriorsGenerated);
             Hide();
-            _mainForm.Enabled = true;
+            _mainForm.Enabled = true; // Mono leaves the other forms disabled when a modal form ends by Hide().
         }
 
         private void BtCancelClick(Object sender, EventArgs e)
