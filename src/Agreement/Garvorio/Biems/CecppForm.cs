@@ -152,7 +152,7 @@ namespace Biems
             this.dgvPMB.Name = "dgvPMB";
             this.dgvPMB.RowHeadersVisible = false;
             this.dgvPMB.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dgvPMB.RowTemplate.Height = 16;
+            this.dgvPMB.RowTemplate.Height = 18;
             this.dgvPMB.RowTemplate.Resizable = DataGridViewTriState.False;
             this.dgvPMB.SelectionMode = DataGridViewSelectionMode.CellSelect;
             this.dgvPMB.ShowCellToolTips = false;
@@ -205,7 +205,7 @@ namespace Biems
             this.dgvPCMB.Name = "dgvPCMB";
             this.dgvPCMB.RowHeadersVisible = false;
             this.dgvPCMB.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dgvPCMB.RowTemplate.Height = 16;
+            this.dgvPCMB.RowTemplate.Height = 18;
             this.dgvPCMB.RowTemplate.Resizable = DataGridViewTriState.False;
             this.dgvPCMB.SelectionMode = DataGridViewSelectionMode.CellSelect;
             this.dgvPCMB.ShowCellToolTips = false;
@@ -342,7 +342,7 @@ namespace Biems
             this.dgvRFPM.ReadOnly = true;
             this.dgvRFPM.RowHeadersVisible = false;
             this.dgvRFPM.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dgvRFPM.RowTemplate.Height = 16;
+            this.dgvRFPM.RowTemplate.Height = 18;
             this.dgvRFPM.RowTemplate.Resizable = DataGridViewTriState.False;
             this.dgvRFPM.SelectionMode = DataGridViewSelectionMode.CellSelect;
             this.dgvRFPM.ShowCellToolTips = false;
@@ -384,7 +384,7 @@ namespace Biems
             this.dgvRFPV.ReadOnly = true;
             this.dgvRFPV.RowHeadersVisible = false;
             this.dgvRFPV.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dgvRFPV.RowTemplate.Height = 16;
+            this.dgvRFPV.RowTemplate.Height = 18;
             this.dgvRFPV.RowTemplate.Resizable = DataGridViewTriState.False;
             this.dgvRFPV.SelectionMode = DataGridViewSelectionMode.CellSelect;
             this.dgvRFPV.ShowCellToolTips = false;
