@@ -434,6 +434,12 @@ namespace Biems
                     try
                     {
                         if (lFilledInCorrectly) _cecPpForm.SetToWork();
+                        else
+                        {
+                            Busy = false;
+                            SetGuiToState(GuiState.PriorsFailedGenerating);
+                            Cursor = Cursors.Default;
+                        }
                     }
                     catch (Exception)
                     {
@@ -1244,6 +1250,7 @@ namespace Biems
                             {
                                 if (!lPolynominal.ContainsKey("@@")) lPolynominal.Add("@@", lMid);
                                 else lPolynominal["@@"] = lPolynominal["@@"] + lMid;
+                                lMid = 0;
                             }
 
                             if (lIfNone == TypeOfString.ModifierPower)

@@ -56,6 +56,28 @@ namespace Biems.Tests
         }
 
         [Fact]
+        public void AnInputFileThatCannotBeWrittenLetsTheUserTryAgain()
+        {
+            Gui.Run(main =>
+            {
+                Gui.UseDataFile(main, Gui.ThreeGroups(), "1", "0", "0");
+                Gui.DefineModel(main, new[] { "μ(1,1)", ">", "2", "+", "3" });
+                Directory.CreateDirectory(Path.Combine("BIEMS_cecpp", "input_BIEMScecpp.txt"));
+
+                Gui.Answer("input_BIEMScecpp.txt could not be written.", "OK");
+                Gui.Click(main, "btGenDefPrior");
+
+                Assert.Equal(new[] { "1\t0\t0\t5" }, File.ReadAllLines(Path.Combine("BIEMS_cecpp", "models_inequalities.txt")));
+                Assert.False(main.Busy);
+                Assert.Equal(Main.GuiState.PriorsFailedGenerating, main.CurrentState);
+                Directory.Delete(Path.Combine("BIEMS_cecpp", "input_BIEMScecpp.txt"));
+                Gui.When("CecppForm", f => Gui.Click(f, "btOk"));
+                Gui.Click(main, "btGenDefPrior");
+                Assert.Equal(Main.GuiState.PriorsGenerated, main.CurrentState);
+            });
+        }
+
+        [Fact]
         public void ConflictingManualRestrictionsAreRefused()
         {
             Gui.Run(main =>
