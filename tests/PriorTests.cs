@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,6 +37,10 @@ namespace Biems.Tests
                     Assert.Equal("0", Gui.Text(f, "lblNORFPV"));
                     Assert.Equal(2, Gui.Find<DataGridView>(f, "dgvRFPM").Rows.Count);
                     Assert.Equal("None", Gui.Find<DataGridView>(f, "dgvRFPV")[0, 0].Value);
+
+                    File.AppendAllLines(Path.Combine("BIEMS_cecpp", "output_CECPP.txt"), new[] { "Note:", "Warning:" });
+                    Assert.True((bool)typeof(CecppForm).GetMethod("ReadCecppOutputFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false }));
+                    Assert.Equal("Warning:", Gui.Text(f, "grpboxNote"));
                     Gui.Click(f, "btOk");
                 });
                 Gui.Click(main, "btGenDefPrior");

@@ -655,7 +655,7 @@ namespace Biems
                 {
                     lNextState = CecpPoutput.Note;
                     grpboxNote.Text = lRawInput[iLine].Trim().Substring(0, 5);
-                    tboxNote.Text += String.Format(" {0}", lRawInput[iLine].Trim().Substring(6));
+                    tboxNote.Text += String.Format(" {0}", lRawInput[iLine].Trim().Substring(5).TrimStart());
                     tboxNote.Visible = true;
                     continue;
                 }
@@ -663,7 +663,7 @@ namespace Biems
                 {
                     lNextState = CecpPoutput.Note;
                     grpboxNote.Text = lRawInput[iLine].Trim().Substring(0, 8);
-                    tboxNote.Text += String.Format(" {0}", lRawInput[iLine].Trim().Substring(9));
+                    tboxNote.Text += String.Format(" {0}", lRawInput[iLine].Trim().Substring(8).TrimStart());
                     tboxNote.Visible = true;
                     continue;
                 }
