@@ -127,7 +127,7 @@ namespace Biems.Tests
             });
         }
 
-        /// <summary>Job 2: "Select or Generate" -> generate -> DataForm: settings, tabs, Generate, OK.</summary>
+        /// <summary>"Select or Generate" -> generate -> DataForm: settings, tabs, Generate, OK.</summary>
         internal static void Generate(Main aMain, string aDv, string aGroups, string aEv, System.Action<Form> aTabs)
         {
             Gui.When("ChooseForm", f => Gui.Click(f, "btGenerate"));

@@ -174,7 +174,7 @@ namespace Biems.Tests
             return lLines.ToArray();
         }
 
-        /// <summary>Job 3: "Select or Generate" -> use a data file -> FileUseForm.</summary>
+        /// <summary>"Select or Generate" -> use a data file -> FileUseForm.</summary>
         public static void UseDataFile(Main aMain, string[] aLines, string aDv, string aEv, string aTev)
         {
             File.WriteAllLines("mydata.txt", aLines);
