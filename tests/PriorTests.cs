@@ -61,7 +61,7 @@ namespace Biems.Tests
         }
 
         [Fact]
-        public void AnInputFileThatCannotBeWrittenLetsTheUserTryAgain()
+        public void AFailedRunLetsTheUserTryAgainAndShowsNoOldPrior()
         {
             Gui.Run(main =>
             {
@@ -79,6 +79,13 @@ namespace Biems.Tests
                 Gui.When("CecppForm", f => Gui.Click(f, "btOk"));
                 Gui.Click(main, "btGenDefPrior");
                 Assert.Equal(Main.GuiState.PriorsGenerated, main.CurrentState);
+
+                Gui.Click(main, "btRestart");
+                File.Delete(Path.Combine("BIEMS_cecpp", "biems_cecpp.exe"));
+                Gui.Answer("biems_cecpp.exe doesn't exist.", "OK");
+                Gui.Click(main, "btGenDefPrior");
+                Assert.Equal(Main.GuiState.PriorsFailedGenerating, main.CurrentState);
+                Assert.False(main.Busy);
             });
         }
 
@@ -193,6 +200,41 @@ namespace Biems.Tests
                     Assert.Equal(lBf1, Bf(Result(lPanel, 0)));
                     Assert.Equal(lBf2, Bf(Result(lPanel, 1)));
                     Assert.StartsWith("PMP of Model M0 = ", Gui.Text(f, "tboxPostModelProb"));
+                    Gui.Click(f, "btClose");
+                });
+                Gui.Click(main, "btEvaluateModels");
+
+                File.WriteAllText(Path.Combine("BIEMS_calcBF", "output_clean_M2.txt"), "********");
+                Gui.When("EvaluateForm", f =>
+                {
+                    Assert.False(Gui.Find<Button>(f, "btPostModel").Enabled);
+                    Assert.Equal("", Gui.Text(f, "tboxPostModelProb"));
+                    Gui.Click(f, "btClose");
+                });
+                Gui.Click(main, "btEvaluateModels");
+            });
+        }
+
+        [Fact]
+        public void StopEndsTheRunningCalculationBeforeTheButtonsComeBack()
+        {
+            Gui.Run(main =>
+            {
+                Gui.UseDataFile(main, Gui.ThreeGroups(), "1", "0", "0");
+                Gui.DefineModel(main, Greater);
+                Gui.Type(main, "tboxSampleSize", "20000000");
+                Gui.When("CecppForm", f => Gui.Click(f, "btOk"));
+                Gui.Click(main, "btGenDefPrior");
+
+                Gui.When("EvaluateForm", f =>
+                {
+                    Gui.Click(f, "btEvaluate");
+                    System.Threading.Thread.Sleep(1500);
+                    Gui.Click(f, "btEvaluate");
+                    Assert.False(Gui.Find<Button>(f, "btEvaluate").Enabled);
+                    Gui.WaitFor(() => Gui.Find<Button>(f, "btEvaluate").Enabled);
+                    Assert.Equal("Calculating Bayes factor stopped.", Result(Gui.Find<FlowLayoutPanel>(f, "flowPanel"), 0));
+                    Assert.False(File.Exists(Path.Combine("BIEMS_calcBF", "output_BIEMS.txt")));
                     Gui.Click(f, "btClose");
                 });
                 Gui.Click(main, "btEvaluateModels");

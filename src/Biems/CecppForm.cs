@@ -520,6 +520,7 @@ namespace Biems
             _lCecppBackGroundWorker.RunWorkerAsync();
             _lBusyForm = new BusyForm("Generating conjugate expected-constrained posterior prior. This may take a while. Please wait");
             _lBusyForm.ShowDialog(_mainForm);
+            _lBusyForm.Dispose();
         }
 
         void LCecppBackGroundWorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -536,7 +537,7 @@ namespace Biems
             else
             {
                 _lBusyForm.Close();
-                if (ReadCecppOutputFile(false))
+                if (!e.Cancelled && ReadCecppOutputFile(false))
                 {
                     _mainForm.Busy = false;
                     _mainForm.Cursor = Cursors.Default;
@@ -560,6 +561,7 @@ namespace Biems
                 if (!File.Exists(lStartInfo.FileName))
                 {
                     MessageBox.Show("biems_cecpp.exe doesn't exist.");
+                    e.Cancel = true;
                     return;
                 }
                 lStartInfo.WorkingDirectory = _mDirCecpp;
@@ -568,11 +570,13 @@ namespace Biems
                 lStartInfo.ErrorDialog = false;
 
                 if (File.Exists(_mDirCecpp + "output_CECPP.txt")) File.Delete(_mDirCecpp + "output_CECPP.txt");
-                Process lProcess = Process.Start(lStartInfo);
-                if (lProcess != null) lProcess.WaitForExit();
+                using (Process lProcess = Process.Start(lStartInfo))
+                    if (lProcess != null) lProcess.WaitForExit();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK);
+                e.Cancel = true;
             }
         }
 
@@ -861,6 +865,7 @@ namespace Biems
 
         private void CecppFormFormClosing(Object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing || !Visible) return;
             e.Cancel = true;
             _mainForm.SetGuiToState(Main.GuiState.PriorsGenerated);
             Hide();

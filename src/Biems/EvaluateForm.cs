@@ -22,6 +22,7 @@ namespace Biems
         private int _modelEvaluated;
         private bool _inEvaluateAllLoop;
         private bool _processStopped;
+        private Process _mCalcbfProcess;
 
         private IContainer components = null;
         private ComboBox cmbModels;
@@ -132,7 +133,7 @@ namespace Biems
             _lCalbfBackGroundWorker.DoWork += LCalbfBackGroundWorkerDoWork;
             _lCalbfBackGroundWorker.RunWorkerCompleted += LCalbfBackGroundWorkerRunWorkerCompleted;
 
-            btPostModel.Enabled = _mModelList.Count == finishedModels.Count;
+            btPostModel.Enabled = _mModelList.Count == _mResultModels.Count;
             if (btPostModel.Enabled)
                 BtPostModelClick(null, null);
         }
@@ -283,7 +284,7 @@ namespace Biems
                 if (File.Exists(_mDirCalcbf + @"output_BIEMS.txt")) File.Delete(_mDirCalcbf + @"output_BIEMS.txt");
                 if (File.Exists(_mDirCalcbf + @"output_clean.txt")) File.Delete(_mDirCalcbf + @"output_clean.txt");
 
-                var lExeProcess = Process.Start(lStartInfo);
+                var lExeProcess = _mCalcbfProcess = Process.Start(lStartInfo);
                 lExeProcess?.WaitForExit();
             }
             catch (Exception ex)
@@ -410,13 +411,7 @@ namespace Biems
             btEvaluate.Enabled = false;
             btEvaluateAll.Enabled = false;
 
-            foreach (var process in Process.GetProcesses())
-            {
-                if(!process.ProcessName.ToLowerInvariant().Contains("biems_calcbf"))
-                    continue;
-                process.Kill();
-                break;
-            }
+            if (_mCalcbfProcess != null && !_mCalcbfProcess.HasExited) _mCalcbfProcess.Kill();
 
             foreach (Control c in flowPanel.Controls[_modelEvaluated - 1].Controls)
             {
@@ -427,6 +422,7 @@ namespace Biems
                 if (c is Button)
                     c.Enabled = false;
             }
+            if (_lCalbfBackGroundWorker.IsBusy) return; // its completion enables the buttons again
 
             groupBox4.Enabled = true;
             cmbModels.Enabled = true;
