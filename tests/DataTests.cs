@@ -41,6 +41,11 @@ namespace Biems.Tests
                     Gui.Type(f, "txtDV", "0");
                     Gui.Click(f, "btOk");
                     Assert.Equal("DV should at least be 1.", Gui.Text(f, "lblStatus"));
+                    File.AppendAllLines("mydata.txt", new[] { "1.5\t2.5\t3" });
+                    Gui.Type(f, "txtDV", "1");
+                    Gui.Type(f, "txtCov", "0");
+                    Gui.Click(f, "btOk");
+                    Assert.Equal("Not all lines hold 2 values.", Gui.Text(f, "lblStatus"));
                     Assert.True(f.Visible);
                     Gui.Click(f, "btCancel");
                 });
@@ -106,7 +111,7 @@ namespace Biems.Tests
         }
 
         [Fact]
-        public void ZeroGroupsAreRefusedAndNothingIsGenerated()
+        public void BadSettingsAreRefusedAndAFailedRunReportsNoData()
         {
             Gui.Run(main =>
             {
@@ -118,6 +123,30 @@ namespace Biems.Tests
                     Assert.Equal("Groups should be higher than 0.", Gui.Text(f, "lblSettings"));
                     Assert.False(Gui.Find<TabControl>(f, "tbcGenerate").Visible);
                     Assert.False(Gui.Find<Button>(f, "btGenerate").Enabled);
+
+                    Gui.Type(f, "txtGroups", "2");
+                    Gui.Click(f, "btUseSettings");
+                    Gui.Click(f, "btEditSettings");
+                    Gui.Type(f, "txtISeed", "x");
+                    Gui.Click(f, "btUseSettings");
+                    Assert.Equal("Not all valid numbers.", Gui.Text(f, "lblSettings"));
+                    Assert.False(Gui.Find<Button>(f, "btGenerate").Enabled);
+                    Gui.Type(f, "txtISeed", "-1");
+                    Gui.Click(f, "btUseSettings");
+
+                    Directory.CreateDirectory(Path.Combine("Data_Gen", "input.txt"));
+                    Gui.Answer("Input.txt could not be written.", "OK");
+                    Gui.Click(f, "btGenerate");
+                    Assert.True(Gui.Find<Button>(f, "btGenerate").Enabled);
+                    Directory.Delete(Path.Combine("Data_Gen", "input.txt"));
+
+                    Gui.Click(f, "btGenerate");
+                    Gui.WaitFor(() => Gui.Find<Button>(f, "btOk").Enabled);
+                    Gui.Find<TabPage>(f, "tpGroupDistribution").Controls[0].Controls[0].Text = "x";
+                    Gui.Click(f, "btGenerate");
+                    Gui.WaitFor(() => Gui.Find<Button>(f, "btGenerate").Enabled);
+                    Assert.False(Gui.Find<Button>(f, "btOk").Enabled);
+                    Assert.False(Gui.Find<Label>(f, "lblData").Visible);
                     Gui.Click(f, "btCancel");
                 });
                 Gui.Click(main, "btData");

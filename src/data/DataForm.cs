@@ -128,7 +128,10 @@ namespace Biems
                     lblData.Visible = false;
                 }
             }
-            catch (Exception){}
+            catch (Exception)
+            {
+                MessageBox.Show("data.txt could not be read.");
+            }
             finally
             {
                 btCancel.Enabled = true;
@@ -173,6 +176,8 @@ namespace Biems
                 var _mBackGroundWorker = (BackgroundWorker)sender;
                 string _mError;
 
+                if (File.Exists(_mMain.MDirDataGen + "data.txt")) File.Delete(_mMain.MDirDataGen + "data.txt");
+
                 var _mGenMvlData = new ProcessStartInfo
                 {
                     FileName = _mMain.MDirDataGen + "genmvldata.exe"
@@ -199,6 +204,8 @@ namespace Biems
                    {
                         _mBackGroundWorker.ReportProgress(0, _mError);
                     }
+                    p.WaitForExit();
+                    p.Dispose();
                 }
             }
             catch (Exception)
@@ -217,6 +224,7 @@ namespace Biems
                 Cursor = Cursors.WaitCursor;
                 lblSettings.Visible = false;
                 int _mParseResult;
+                _inputSettingsValid = false;
 
                 if (int.TryParse(txtDV.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out _mParseResult))
                     if (int.TryParse(txtGroups.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out _mParseResult))
@@ -266,8 +274,16 @@ namespace Biems
                     btUseSettings.Enabled = false;
                     btEditSettings.Enabled = true;
                 }
+                else
+                {
+                    lblSettings.Text = "Not all valid numbers.";
+                    lblSettings.Visible = true;
+                }
             }
-            catch (Exception){}
+            catch (Exception)
+            {
+                MessageBox.Show("The settings could not be used.");
+            }
             finally
             {
                 Cursor = Cursors.Default;
@@ -411,6 +427,7 @@ namespace Biems
                 catch (Exception)
                 {
                     MessageBox.Show("Input.txt could not be written.");
+                    return;
                 }
 
                 //Do the generation in the background.

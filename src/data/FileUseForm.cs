@@ -84,6 +84,11 @@ namespace Biems
                     string[] lValues = lLine.Split(new[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries);
                     if (lValues.Length == 0) continue;
                     if (lColumns == 0) lColumns = lValues.Length;
+                    else if (lValues.Length != lColumns)
+                    {
+                        ShowStatus("Not all lines hold " + lColumns + " values.");
+                        return;
+                    }
                     if (!lGroups.Contains(lValues[lValues.Length - 1])) lGroups.Add(lValues[lValues.Length - 1]);
                     lLines.Add(lLine);
                 }
