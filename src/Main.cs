@@ -1640,6 +1640,7 @@ namespace Biems
                 }
                 EvaluateForm lForm = new EvaluateForm(_modelList, _modelList.Count, MDirCalcbf, _mTempInputCecpp);
                 lForm.ShowDialog();
+                lForm.Dispose();
                 chkStep4.Checked = true;
             }
             catch (Exception ex)
